@@ -509,11 +509,7 @@ authCharIndi, authCode, transID, fundingSrc);
                 // The timestamp goes down to the second, so two exports within the same second get
                 // the same file name.
                 String timeNow = DateTime.Now.ToString("yyyyMMddHHmmss");
-                String pathFile = (
-                    AppDomain.CurrentDomain.BaseDirectory.Trim()
-                    + Path.PathSeparator
-                    + "INCTF" +timeNow+ ".xls").ToString();
-                pathFile = pathFile.Replace(";", "");
+                String pathFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.Trim(), "INCTF" + timeNow + ".xls");
                 Library.writeErrorLog("ExportToExcel: pathFile " + pathFile);
                 // xlWorkbookNormal writes the binary .xls format, which matches the file
                 // extension.

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Xunit;
+
+namespace ServicesINCTF.Tests
+{
+    public class ProcessINCTFTests
+    {
+        private static readonly string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+        private static readonly string sample = Path.Combine(baseDir, "INCTF.001");
+
+        /// <summary>
+        /// Runs the batch job on a clearing file and returns the sheet of the workbook it wrote
+        /// beside the program.
+        /// </summary>
+        private static ISheet Run(string fileName)
+        {
+            foreach (string old in Directory.GetFiles(baseDir, "INCTF*.xls"))
+                File.Delete(old);
+            ProcessINCTF.ReadFileINCTF(fileName);
+            using (FileStream stream = File.OpenRead(Directory.GetFiles(baseDir, "INCTF*.xls").Single()))
+                return new HSSFWorkbook(stream).GetSheetAt(0);
+        }
+
+        /// <summary>
+        /// Row and column are 1-based, as the program writes them.
+        /// </summary>
+        private static string Cell(ISheet sheet, int row, int column)
+        {
+            ICell cell = sheet.GetRow(row - 1).GetCell(column - 1);
+            return cell == null ? null : cell.StringCellValue;
+        }
+
+        [Fact]
+        public void ReadFileINCTF_WritesARowForEachRecordOfTheSample()
+        {
+            ISheet sheet = Run(sample);
+
+            Assert.Equal("Transaction Code", Cell(sheet, 1, 1));
+            Assert.Equal("Sequence TXN", Cell(sheet, 1, 54));
+            // 05 with its 1 and 5 detail lines: VND settlement, debit fee 1234.56789.
+            Assert.Equal("411111XXXXXX1234", Cell(sheet, 2, 9));
+            Assert.Equal("234567", Cell(sheet, 2, 54));
+            Assert.Equal("-1235", Cell(sheet, 2, 29));
+            Assert.Equal("2", Cell(sheet, 2, 50));
+            Assert.Equal("MONTHLY FEE COLLECTION", Cell(sheet, 3, 15).Trim());
+            Assert.Equal("123.45", Cell(sheet, 3, 11));
+            Assert.Equal("1", Cell(sheet, 4, 31));
+            // The 90, 91 and 92 lines get no row.
+            Assert.Equal(3, sheet.LastRowNum);
+        }
+
+        [Theory]
+        [InlineData("C", "VND", "1235")]
+        [InlineData("D", "5", "-1234.56789")]
+        public void proccessFeeInterchange_RoundsVNDOnlyAndSignsDebits(string sign, string settlementFlag, string expected)
+        {
+            Assert.Equal(expected, ProcessINCTF.proccessFeeInterchange("000001234567890", sign, settlementFlag));
+        }
+
+        [Fact]
+        public void ReadFileINCTF_KeepsAZeroPurchaseAmountAsItsRawText()
+        {
+            string[] lines = File.ReadAllLines(sample);
+            lines[1] = lines[1].Substring(0, 61) + "000000000000" + lines[1].Substring(73);
+            string fileName = Path.Combine(baseDir, "zero-amount.001");
+            File.WriteAllLines(fileName, lines);
+
+            ISheet sheet = Run(fileName);
+
+            Assert.Equal("000000000000", Cell(sheet, 2, 11));
+            Assert.Equal("1500", Cell(sheet, 2, 13));
+        }
+    }
+}
