@@ -168,9 +168,9 @@ namespace ServicesINCTF
                         // "4111112345671234" masks to "411111XXXXXX1234", and midPan is "234567".
                         String panMaskHascode = panMask.Substring(0, 6) + "XXXXXX" + panMask.Substring(12, 4);
                         String midPan = panMask.Substring(6, 6);
-                        String locAndBranch = "";
-                        // When the string is empty, the three location fields are set to "" so the
-                        // Excel row gets blanks instead of nulls.
+                        String locAndBranch = getLocAndBrnCard(panMaskHascode, midPan);
+                        // When the lookup finds nothing ("") or fails (null), the three location
+                        // fields are set to "" so the Excel row gets blanks instead of nulls.
                         if (locAndBranch != null && !locAndBranch.Equals(""))
                         {
                             String[] loc = locAndBranch.Split(separators);

@@ -53,6 +53,22 @@ namespace ServicesINCTF.Tests
             Assert.Equal(3, sheet.LastRowNum);
         }
 
+        [Fact]
+        public void getLocAndBrnCard_ReturnsNullWhenTheConnectionCannotBeOpened()
+        {
+            string log = Path.Combine(baseDir, "LogFile.txt");
+            int FailedLookups() => File.ReadAllLines(log).Count(line => line.Contains("Connect DB failed"));
+
+            Assert.Null(ProcessINCTF.getLocAndBrnCard("411111XXXXXX1234", "234567"));
+            int before = FailedLookups();
+            ISheet sheet = Run(sample);
+
+            // One failed lookup for each of the sample's three records with an account number.
+            Assert.Equal(3, FailedLookups() - before);
+            for (int column = 51; column <= 53; column++)
+                Assert.Equal("", Cell(sheet, 2, column));
+        }
+
         [Theory]
         [InlineData("C", "VND", "1235")]
         [InlineData("D", "5", "-1234.56789")]
