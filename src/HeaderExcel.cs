@@ -4,7 +4,6 @@ namespace ServicesINCTF
 {
     class HeaderExcel
     {
-        private static List<string> listHeader = new List<string>();
         /// <summary>
         /// Returns the spreadsheet column headings in display order. The order must match the order
         /// in which INCTF values are written to columns, so insert or move a heading only together
@@ -12,6 +11,7 @@ namespace ServicesINCTF
         /// </summary>
         public static List<string> getListHeader()
         {
+            List<string> listHeader = new List<string>();
             listHeader.Add("Transaction Code");
             listHeader.Add("Transaction Code Qualifier");
             listHeader.Add("Transaction Component Sequence Number");

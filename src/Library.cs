@@ -11,16 +11,18 @@ namespace ServicesINCTF
     {
         public static void writeErrorLog(String Message)
         {
-            StreamWriter sw = null;
             // Any failure to open or write the log is swallowed, so logging never stops the batch
             // job.
             try
             {
-                // The true argument appends to the file, creating it if it is absent.
-                sw = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "\\LogFile.txt", true);
-                sw.WriteLine(DateTime.Now.ToString() + ": " + Message);
-                sw.Flush();
-                sw.Close();
+                // The true argument appends to the file, creating it if it is absent. The using
+                // block closes the file even when writing throws.
+                using (StreamWriter sw = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "\\LogFile.txt", true))
+                {
+                    sw.WriteLine(DateTime.Now.ToString() + ": " + Message);
+                    sw.Flush();
+                    sw.Close();
+                }
             }
             catch
             {

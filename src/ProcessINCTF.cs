@@ -43,9 +43,9 @@ namespace ServicesINCTF
             String line = myStreamReader.ReadLine();
             while (line != null)
             {
-                // After trimming, a line must still be at least 4 characters long, because
-                // positions 0-1 (record id) and 3 (sequence digit) are read right away.
-                line = line.Trim();
+                // A line is read as it stands, so fixed positions hold even when trailing fields
+                // are blank. It must be at least 4 characters long, because positions 0-1 (record
+                // id) and 3 (sequence digit) are read right away.
                 string recordId = line.Substring(0, 2);
                 string recordIndi = recordId.Substring(0, 1);
                 string testRecordIndi = line.Substring(3, 1);
@@ -75,7 +75,8 @@ namespace ServicesINCTF
                             // object.
                             inctf = createINCTF(line);
                             line = myStreamReader.ReadLine();
-                            _logger.WriteLog(line);
+                            // Only the record id and sequence digit are logged, never the card number.
+                            _logger.WriteLog(line == null ? line : line.Substring(0, 4));
                             while (line != null)
                             {
                                 recordId = line.Substring(0, 2);
@@ -101,6 +102,8 @@ namespace ServicesINCTF
                                 line = myStreamReader.ReadLine();
                             }
                         }
+                        else
+                            line = myStreamReader.ReadLine();
                     }
                     else
                         if (recordId.Equals("10"))
@@ -128,6 +131,8 @@ namespace ServicesINCTF
                                 line = myStreamReader.ReadLine();
                             }
                         }
+                        else
+                            line = myStreamReader.ReadLine();
 
                     }
                     else if (recordId.Equals("20"))
@@ -142,6 +147,8 @@ namespace ServicesINCTF
                         // Records "91" and "46" are skipped without creating an object.
                         line = myStreamReader.ReadLine();
                     }
+                    else
+                        line = myStreamReader.ReadLine();
 
                     // The object is added only after its detail lines have been applied, so each
                     // list entry is complete.
@@ -208,7 +215,7 @@ namespace ServicesINCTF
             string dolar = interchangeFeeAmount.Substring(0, 9);
             string point = interchangeFeeAmount.Substring(9, 6);
             interchangeFeeAmount = dolar + "." + point;
-            double interchangeFeeAm = Convert.ToDouble(interchangeFeeAmount);
+            double interchangeFeeAm = Convert.ToDouble(interchangeFeeAmount, System.Globalization.CultureInfo.InvariantCulture);
             if (settlementFlag.Equals(ProcessINCTF.currencyVND))
                 interchangeFeeAm = Math.Round(interchangeFeeAm, 0);
             interchangeFeeAmount = interchangeFeeAm.ToString();
@@ -325,7 +332,8 @@ namespace ServicesINCTF
             string floorLimitIndi = line.Substring(146, 1);
             string CRBExcepFileIndi = line.Substring(147, 2);
             string PCASIndicator = line.Substring(149, 1);
-            // The PCAS digit uses the same 0→USD and 8→VND mapping as the settlement flag.
+            // Position 149 is the settlement flag: it is passed as the constructor's settlementFlag,
+            // which the fee conversion reads. 0 maps to USD and 8 to VND.
             if (PCASIndicator.Equals("0"))
                 PCASIndicator = ProcessINCTF.currencyUSD;
             else if (PCASIndicator.Equals("8"))
@@ -546,7 +554,7 @@ authCharIndi, authCode, transID, fundingSrc);
             }
             else if (inctf.getTransCode().Equals("05") || inctf.getTransCode().Equals("06") || inctf.getTransCode().Equals("07") || inctf.getTransCode().Equals("15")
  || inctf.getTransCode().Equals("16") || inctf.getTransCode().Equals("17") || inctf.getTransCode().Equals("25") || inctf.getTransCode().Equals("26") || inctf.getTransCode().Equals("27")
- || inctf.getTransCode().Equals("35") || inctf.getTransCode().Equals("36") || inctf.getTransCode().Equals("37"))
+ || inctf.getTransCode().Equals("35") || inctf.getTransCode().Equals("36") || inctf.getTransCode().Equals("37") || inctf.getTransCode().Equals("33"))
             {
                 addRowINCTF(inctf, xlWorkSheet, row);
 

@@ -1,6 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
@@ -20,7 +23,8 @@ namespace ServicesINCTF.Tests
         {
             foreach (string old in Directory.GetFiles(baseDir, "INCTF*.xls"))
                 File.Delete(old);
-            ProcessINCTF.ReadFileINCTF(fileName);
+            // Bounded, so that a parser that stops moving through the file fails the test.
+            Assert.True(Task.Run(() => ProcessINCTF.ReadFileINCTF(fileName)).Wait(TimeSpan.FromSeconds(30)), "ReadFileINCTF did not finish");
             using (FileStream stream = File.OpenRead(Directory.GetFiles(baseDir, "INCTF*.xls").Single()))
                 return new HSSFWorkbook(stream).GetSheetAt(0);
         }
@@ -37,8 +41,11 @@ namespace ServicesINCTF.Tests
         [Fact]
         public void ReadFileINCTF_WritesARowForEachRecordOfTheSample()
         {
+            Run(sample);
             ISheet sheet = Run(sample);
 
+            // The second export in the same process still has one heading per column.
+            Assert.Equal(54, sheet.GetRow(0).LastCellNum);
             Assert.Equal("Transaction Code", Cell(sheet, 1, 1));
             Assert.Equal("Sequence TXN", Cell(sheet, 1, 54));
             // 05 with its 1 and 5 detail lines: VND settlement, debit fee 1234.56789.
@@ -70,11 +77,57 @@ namespace ServicesINCTF.Tests
         }
 
         [Theory]
-        [InlineData("C", "VND", "1235")]
-        [InlineData("D", "5", "-1234.56789")]
-        public void proccessFeeInterchange_RoundsVNDOnlyAndSignsDebits(string sign, string settlementFlag, string expected)
+        [InlineData("C", "VND", "1235", "vi-VN")]
+        [InlineData("D", "5", "-1234.56789", "")]
+        public void proccessFeeInterchange_RoundsVNDOnlyAndSignsDebits(string sign, string settlementFlag, string expected, string culture)
         {
-            Assert.Equal(expected, ProcessINCTF.proccessFeeInterchange("000001234567890", sign, settlementFlag));
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+            try
+            {
+                Assert.Equal(expected, ProcessINCTF.proccessFeeInterchange("000001234567890", sign, settlementFlag));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
+            }
+        }
+
+        [Fact]
+        public void ReadFileINCTF_ReadsA33RecordSkipsUnknownIdsAndKeepsBlankTrailingFields()
+        {
+            string[] lines = File.ReadAllLines(sample);
+            string[] file =
+            {
+                lines[0],
+                // Detail lines of a purchase and of a 10 record that no opening line comes before.
+                lines[2],
+                // A 33 record with no detail lines, straight before the sample's 05 record.
+                "33" + lines[1].Substring(2),
+                lines[1], lines[2], lines[3],
+                // A record id that no branch handles.
+                "52" + lines[4].Substring(2),
+                lines[4], lines[5],
+                // A 20 record whose last field is blank.
+                lines[6].Substring(0, 167) + " ",
+                lines[5],
+                lines[7], lines[8]
+            };
+            string fileName = Path.Combine(baseDir, "layouts.001");
+            File.WriteAllLines(fileName, file);
+            string log = Path.Combine(baseDir, "LogFile.txt");
+            File.Delete(log);
+
+            ISheet sheet = Run(fileName);
+
+            Assert.Equal("33", Cell(sheet, 2, 1));
+            Assert.Equal("411111XXXXXX1234", Cell(sheet, 2, 9));
+            Assert.Equal("05", Cell(sheet, 3, 1));
+            Assert.Equal("20", Cell(sheet, 5, 1));
+            Assert.Equal("411111XXXXXX4444", Cell(sheet, 5, 9));
+            Assert.Equal(4, sheet.LastRowNum);
+            // The card number is never written to the log in clear.
+            Assert.DoesNotContain("4111112345671234", File.ReadAllText(log));
         }
 
         [Fact]
