@@ -100,7 +100,7 @@ namespace ServicesINCTF.Tests
             string[] file =
             {
                 lines[0],
-                // Detail lines of a purchase and of a 10 record that no opening line comes before.
+                // A purchase detail line that no opening line comes before.
                 lines[2],
                 // A 33 record with no detail lines, straight before the sample's 05 record.
                 "33" + lines[1].Substring(2),
@@ -110,6 +110,7 @@ namespace ServicesINCTF.Tests
                 lines[4], lines[5],
                 // A 20 record whose last field is blank.
                 lines[6].Substring(0, 167) + " ",
+                // A 10 detail line after a record that takes none.
                 lines[5],
                 lines[7], lines[8]
             };
