@@ -241,7 +241,7 @@ namespace ServicesINCTF
 
             string eventDate = line.Substring(23, 4);
             string accountNumber = line.Substring(27, 16);
-            string accounntNumberExtension = line.Substring(43, 3);
+            string accountNumExtension = line.Substring(43, 3);
 
             string destAmount = line.Substring(46, 12);
             if (!(destAmount == null || destAmount.Equals("")))
@@ -262,27 +262,27 @@ namespace ServicesINCTF
             }
             string srcCurrCode = line.Substring(73, 3);
             string messageText = line.Substring(76, 70);
-            string settlementFlat = line.Substring(146, 1);
+            string settlementFlag = line.Substring(146, 1);
             // The settlement digit "0" maps to USD and "8" maps to VND. Any other digit is kept as
             // it is, and proccessFeeInterchange then does not round it.
-            if (settlementFlat.Equals("0"))
-                settlementFlat = ProcessINCTF.currencyUSD;
-            else if (settlementFlat.Equals("8"))
-                settlementFlat = ProcessINCTF.currencyVND;
-            // The fee is stored raw (15 digits). Only a "5" detail line goes through
-            // proccessFeeInterchange.
-            String interchangeFeeAmount = line.Substring(147, 15);
+            if (settlementFlag.Equals("0"))
+                settlementFlag = ProcessINCTF.currencyUSD;
+            else if (settlementFlag.Equals("8"))
+                settlementFlag = ProcessINCTF.currencyVND;
+            // The 15 digits at 147 are the transaction identifier. The fee comes only from a "5"
+            // detail line.
+            String transID = line.Substring(147, 15);
 
-            string inctFreeAmChangeSign = line.Substring(162, 1);
-            string transID = line.Substring(163, 4);
-            String fundingSrc = line.Substring(167, 1);
+            string reserved = line.Substring(162, 1);
+            string centralProcessDate = line.Substring(163, 4);
+            String reimburAttribute = line.Substring(167, 1);
 
 
             INCTF inctf10 = new INCTF(transCode, transCdeQualifier,
                 transCompSeqNumber, destBin, srcBin, reasonCode,
-                originCountryCde, eventDate, accountNumber, accounntNumberExtension,
-                destAmount, destCurrCode, srcAmount, srcCurrCode, messageText, settlementFlat,
-                interchangeFeeAmount, inctFreeAmChangeSign, transID, fundingSrc);
+                originCountryCde, eventDate, accountNumber, accountNumExtension,
+                destAmount, destCurrCode, srcAmount, srcCurrCode, messageText, settlementFlag,
+                transID, reserved, centralProcessDate, reimburAttribute);
             return inctf10;
         }
 
@@ -295,14 +295,14 @@ namespace ServicesINCTF
             string transCode = line.Substring(0, 2);
             string transCdeQualifier = line.Substring(2, 1);
             string transCompSeqNumber = line.Substring(3, 1);
-            string destBin = line.Substring(4, 16);
-            string accounntNumberExtension = line.Substring(20, 3);
-            string merchantDisputeInd = line.Substring(23, 1);
-            string qRTransSignIndi = line.Substring(24, 1);
-            string operatorIdentifier = line.Substring(25, 1);
-            string merchantName = line.Substring(26, 23);
-            string merchantCity = line.Substring(49, 8);
-            string merchantProvCode = line.Substring(57, 4);
+            string accountNumber = line.Substring(4, 16);
+            string accountNumExtension = line.Substring(20, 3);
+            string floorLimitIndi = line.Substring(23, 1);
+            string crbExcepFileIndi = line.Substring(24, 1);
+            string PCASIndicator = line.Substring(25, 1);
+            string acqRefeNumber = line.Substring(26, 23);
+            string acqBusinessId = line.Substring(49, 8);
+            string purchaseDate = line.Substring(57, 4);
             String destAmount = line.Substring(61, 12);
             // checkNumber turns both a zero amount and unparseable text into 0. In that case the
             // raw 12-character text is kept instead of being divided by 100.
@@ -320,42 +320,41 @@ namespace ServicesINCTF
             }
 
             string srcCurrCode = line.Substring(88, 3);
-            string merchantCountryCode = line.Substring(91, 25);
-            string merchantZipCode = line.Substring(116, 13);
-            string merchantCategoryCode = line.Substring(129, 3);
-            string reasonCode = line.Substring(132, 4);
+            string merchantName = line.Substring(91, 25);
+            string merchantCity = line.Substring(116, 13);
+            string merchantCountryCode = line.Substring(129, 3);
+            string merchantCategoryCode = line.Substring(132, 4);
 
-            string originCountryCde = line.Substring(136, 5);
-            String eventDate = line.Substring(141, 3);
-            string settlementFlatSign = line.Substring(144, 1);
-            string settlementFlat = line.Substring(145, 1);
-            string floorLimitIndi = line.Substring(146, 1);
-            string CRBExcepFileIndi = line.Substring(147, 2);
-            string PCASIndicator = line.Substring(149, 1);
-            // Position 149 is the settlement flag: it is passed as the constructor's settlementFlag,
-            // which the fee conversion reads. 0 maps to USD and 8 to VND.
-            if (PCASIndicator.Equals("0"))
-                PCASIndicator = ProcessINCTF.currencyUSD;
-            else if (PCASIndicator.Equals("8"))
-                PCASIndicator = ProcessINCTF.currencyVND;
-            string acqRefeNumber = line.Substring(150, 1);
-            string acqBusinessId = line.Substring(151, 6);
-            string purchaseDate = line.Substring(157, 1);
-            string reqPayService = line.Substring(158, 1);
-            string ussageCode = line.Substring(159, 1);
-            string authCharIndi = line.Substring(160, 1);
-            string authCode = line.Substring(161, 2);
-            String transID = line.Substring(163, 4);
-            String fundingSrc = line.Substring(167, 1);
+            string merchantZipCode = line.Substring(136, 5);
+            String merchantProvinceCode = line.Substring(141, 3);
+            string reqPayServices = line.Substring(144, 1);
+            string numbOfPayForms = line.Substring(145, 1);
+            string usageCode = line.Substring(146, 1);
+            string reasonCode = line.Substring(147, 2);
+            string settlementFlag = line.Substring(149, 1);
+            // The fee conversion reads this flag. 0 maps to USD and 8 to VND.
+            if (settlementFlag.Equals("0"))
+                settlementFlag = ProcessINCTF.currencyUSD;
+            else if (settlementFlag.Equals("8"))
+                settlementFlag = ProcessINCTF.currencyVND;
+            string authCharIndi = line.Substring(150, 1);
+            string authCode = line.Substring(151, 6);
+            string posTerminalCapa = line.Substring(157, 1);
+            string internationalFeeIndi = line.Substring(158, 1);
+            string cardholderID = line.Substring(159, 1);
+            string collectionOnlyFlag = line.Substring(160, 1);
+            string posEntryMode = line.Substring(161, 2);
+            String centralProcessDate = line.Substring(163, 4);
+            String reimburAttribute = line.Substring(167, 1);
 
             INCTF inctf = new INCTF(transCode, transCdeQualifier, transCompSeqNumber,
-destBin, accounntNumberExtension, merchantDisputeInd, qRTransSignIndi,
-operatorIdentifier, merchantName, merchantCity, merchantProvCode,
-destAmount, destCurrCode, srcAmount, srcCurrCode, merchantCountryCode,
-merchantZipCode, merchantCategoryCode, reasonCode, originCountryCde,
-eventDate, settlementFlatSign, settlementFlat, floorLimitIndi, CRBExcepFileIndi,
-PCASIndicator, acqRefeNumber, acqBusinessId, purchaseDate, reqPayService, ussageCode,
-authCharIndi, authCode, transID, fundingSrc);
+accountNumber, accountNumExtension, floorLimitIndi, crbExcepFileIndi,
+PCASIndicator, acqRefeNumber, acqBusinessId, purchaseDate,
+destAmount, destCurrCode, srcAmount, srcCurrCode, merchantName,
+merchantCity, merchantCountryCode, merchantCategoryCode, merchantZipCode,
+merchantProvinceCode, reqPayServices, numbOfPayForms, usageCode, reasonCode,
+settlementFlag, authCharIndi, authCode, posTerminalCapa, internationalFeeIndi, cardholderID,
+collectionOnlyFlag, posEntryMode, centralProcessDate, reimburAttribute);
             return inctf;
         }
         /// <summary>
@@ -373,7 +372,7 @@ authCharIndi, authCode, transID, fundingSrc);
 
             string eventDate = line.Substring(23, 4);
             string accountNumber = line.Substring(27, 16);
-            string accounntNumberExtension = line.Substring(43, 3);
+            string accountNumExtension = line.Substring(43, 3);
 
             string destAmount = line.Substring(46, 12);
             if (!(destAmount == null || destAmount.Equals("")))
@@ -391,23 +390,23 @@ authCharIndi, authCode, transID, fundingSrc);
             }
             string srcCurrCode = line.Substring(73, 3);
             string messageText = line.Substring(76, 70);
-            string settlementFlat = line.Substring(146, 1);
-            if (settlementFlat.Equals("0"))
-                settlementFlat = ProcessINCTF.currencyUSD;
-            else if (settlementFlat.Equals("8"))
-                settlementFlat = ProcessINCTF.currencyVND;
-            String interchangeFeeAmount = line.Substring(147, 15);
+            string settlementFlag = line.Substring(146, 1);
+            if (settlementFlag.Equals("0"))
+                settlementFlag = ProcessINCTF.currencyUSD;
+            else if (settlementFlag.Equals("8"))
+                settlementFlag = ProcessINCTF.currencyVND;
+            String transID = line.Substring(147, 15);
 
-            string inctFreeAmChangeSign = line.Substring(162, 1);
-            string transID = line.Substring(163, 4);
-            String fundingSrc = line.Substring(167, 1);
+            string reserved = line.Substring(162, 1);
+            string centralProcessDate = line.Substring(163, 4);
+            String reimburAttribute = line.Substring(167, 1);
 
 
             INCTF inctf20 = new INCTF(transCode, transCdeQualifier,
                 transCompSeqNumber, destBin, srcBin, reasonCode,
-                originCountryCde, eventDate, accountNumber, accounntNumberExtension,
-                destAmount, destCurrCode, srcAmount, srcCurrCode, messageText, settlementFlat,
-                interchangeFeeAmount, inctFreeAmChangeSign, transID, fundingSrc);
+                originCountryCde, eventDate, accountNumber, accountNumExtension,
+                destAmount, destCurrCode, srcAmount, srcCurrCode, messageText, settlementFlag,
+                transID, reserved, centralProcessDate, reimburAttribute);
             return inctf20;
         }
         /// <summary>
