@@ -48,7 +48,7 @@ namespace ServicesINCTF
                 // id) and 3 (sequence digit) are read right away.
                 string recordId = line.Substring(0, 2);
                 string recordIndi = recordId.Substring(0, 1);
-                string testRecordIndi = line.Substring(3, 1);
+                string transCompSeqNumber = line.Substring(3, 1);
                 INCTF inctf = null;
                 // Records whose id starts with "9" produce no transaction. Only the reader moves
                 // forward here.
@@ -68,7 +68,7 @@ namespace ServicesINCTF
                         // Only sequence digit "0" opens a transaction. The lines that follow with
                         // digit "5" or "1" are detail lines for that same transaction and change
                         // the object already created.
-                        if (testRecordIndi.Equals("0"))
+                        if (transCompSeqNumber.Equals("0"))
                         {
                             // createINCTF must run before the detail lines are read, because the
                             // fee conversion below relies on the settlement flag set on this
@@ -79,25 +79,23 @@ namespace ServicesINCTF
                             _logger.WriteLog(line == null ? line : line.Substring(0, 4));
                             while (line != null)
                             {
-                                recordId = line.Substring(0, 2);
-                                recordIndi = recordId.Substring(0, 1);
-                                testRecordIndi = line.Substring(3, 1);
+                                transCompSeqNumber = line.Substring(3, 1);
                                 // Digit "5" carries the interchange fee: 15 characters at position
                                 // 91, then a sign at 106. The line must reach at least position
                                 // 106.
-                                if (testRecordIndi.Equals("5"))
+                                if (transCompSeqNumber.Equals("5"))
                                 {
                                     string interchangeFeeAmount = line.Substring(91, 15);
                                     string interchangeFeeSign = line.Substring(106, 1);
                                     interchangeFeeAmount = proccessFeeInterchange(interchangeFeeAmount, interchangeFeeSign, inctf.getSettlementFlag());
                                     inctf.setInterchangeFeeAmount(interchangeFeeAmount);
                                 }
-                                else if (testRecordIndi.Equals("1"))
+                                else if (transCompSeqNumber.Equals("1"))
                                 {
-                                    string issueChg = line.Substring(78, 1);
-                                    inctf.setIssuerCharge(issueChg);
+                                    string issuerCharge = line.Substring(78, 1);
+                                    inctf.setIssuerCharge(issuerCharge);
                                 }
-                                else if (testRecordIndi.Equals("0"))
+                                else if (transCompSeqNumber.Equals("0"))
                                     break;
                                 line = myStreamReader.ReadLine();
                             }
@@ -108,7 +106,7 @@ namespace ServicesINCTF
                     else
                         if (recordId.Equals("10"))
                     {
-                        if (testRecordIndi.Equals("0"))
+                        if (transCompSeqNumber.Equals("0"))
                         {
                             // Record "10" uses its own layout (createINCTF10) and takes only "5"
                             // detail lines.
@@ -116,17 +114,15 @@ namespace ServicesINCTF
                             line = myStreamReader.ReadLine();
                             while (line != null)
                             {
-                                recordId = line.Substring(0, 2);
-                                recordIndi = recordId.Substring(0, 1);
-                                testRecordIndi = line.Substring(3, 1);
-                                if (testRecordIndi.Equals("5"))
+                                transCompSeqNumber = line.Substring(3, 1);
+                                if (transCompSeqNumber.Equals("5"))
                                 {
                                     string interchangeFeeAmount = line.Substring(91, 15);
                                     string interchangeFeeSign = line.Substring(106, 1);
                                     interchangeFeeAmount = proccessFeeInterchange(interchangeFeeAmount, interchangeFeeSign, inctf.getSettlementFlag());
                                     inctf.setInterchangeFeeAmount(interchangeFeeAmount);
                                 }
-                                else if (testRecordIndi.Equals("0"))
+                                else if (transCompSeqNumber.Equals("0"))
                                     break;
                                 line = myStreamReader.ReadLine();
                             }
@@ -170,12 +166,12 @@ namespace ServicesINCTF
                 {
                     if (item.getAccountNumber() != null)
                     {
-                        String panMask = item.getAccountNumber();
+                        String accountNumber = item.getAccountNumber();
                         // The account number must have at least 16 characters. Example:
                         // "4111112345671234" masks to "411111XXXXXX1234", and midPan is "234567".
-                        String panMaskHascode = panMask.Substring(0, 6) + "XXXXXX" + panMask.Substring(12, 4);
-                        String midPan = panMask.Substring(6, 6);
-                        String locAndBranch = getLocAndBrnCard(panMaskHascode, midPan);
+                        String panMask = accountNumber.Substring(0, 6) + "XXXXXX" + accountNumber.Substring(12, 4);
+                        String midPan = accountNumber.Substring(6, 6);
+                        String locAndBranch = getLocAndBrnCard(panMask, midPan);
                         // When the lookup finds nothing ("") or fails (null), the three location
                         // fields are set to "" so the Excel row gets blanks instead of nulls.
                         if (locAndBranch != null && !locAndBranch.Equals(""))
@@ -194,7 +190,7 @@ namespace ServicesINCTF
                             item.setBranch("");
                             item.setCardPrg("");
                         }
-                        _logger.WriteLog(sno + ": " + panMaskHascode + " result: " + locAndBranch);
+                        _logger.WriteLog(sno + ": " + panMask + " result: " + locAndBranch);
                         sno++;
                     }
 
@@ -212,9 +208,9 @@ namespace ServicesINCTF
         /// </summary>
         public static String proccessFeeInterchange(string interchangeFeeAmount, string interchangeFeeSign, string settlementFlag)
         {
-            string dolar = interchangeFeeAmount.Substring(0, 9);
-            string point = interchangeFeeAmount.Substring(9, 6);
-            interchangeFeeAmount = dolar + "." + point;
+            string integerPart = interchangeFeeAmount.Substring(0, 9);
+            string fractionPart = interchangeFeeAmount.Substring(9, 6);
+            interchangeFeeAmount = integerPart + "." + fractionPart;
             double interchangeFeeAm = Convert.ToDouble(interchangeFeeAmount, System.Globalization.CultureInfo.InvariantCulture);
             if (settlementFlag.Equals(ProcessINCTF.currencyVND))
                 interchangeFeeAm = Math.Round(interchangeFeeAm, 0);
@@ -499,11 +495,10 @@ collectionOnlyFlag, posEntryMode, centralProcessDate, reimburAttribute);
                 // 2 (count + 2).
                 for (int i = 1; i <= listHeader.Count; i++)
                 {
-                    xlWorkSheet.Cells[1, i] = listHeader.ElementAt(i - 1).ToString();
+                    xlWorkSheet.Cells[1, i] = listHeader[i - 1];
                 }
                 // Add each row
                 int count = 0;        
-                int rowCount = 0;
                 foreach (INCTF inctf in listINCTF)
                 {
                     Library.writeErrorLog("i = " + count);
