@@ -16,12 +16,10 @@ namespace ServicesINCTF
             try
             {
                 // The true argument appends to the file, creating it if it is absent. The using
-                // block closes the file even when writing throws.
+                // block flushes and closes the file, also when writing throws.
                 using (StreamWriter sw = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "\\LogFile.txt", true))
                 {
                     sw.WriteLine(DateTime.Now.ToString() + ": " + Message);
-                    sw.Flush();
-                    sw.Close();
                 }
             }
             catch
